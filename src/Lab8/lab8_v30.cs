@@ -40,6 +40,15 @@ namespace lab8_v30{
       
       public static  bool IsInitialized = false;
       
+      public static  IntArray a;
+      
+      public static void Main()
+      {
+             InitializeRuntime();
+             InitializeFiles();
+             Run();
+      }
+      
       public static void Run()
       {
               
@@ -186,7 +195,7 @@ namespace lab8_v30{
                           else
                           {
                               
-                              PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"Last element, greater than ", Bound, " = ", a[LastSmallerIndex]});
+                              PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"Last element, greater than ", Bound, " = ", LastSmallerIndex});
                               
                               PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"Min = ", min});
                           }
@@ -224,6 +233,9 @@ namespace lab8_v30{
   
   public sealed partial class IntArray : System.Collections.Generic.IEnumerable<int>
   {
+     public const int UpperIndex = lab8_v30.nmax;
+     
+     public int[] NullBasedArray;
      
      public IntArray()
      {
