@@ -187,6 +187,8 @@ namespace lab8_v30{
                              PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"No elements, smaller than ", Threshold, "searching to end"});
                           }
                           
+                          PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"Last element, greater than ", Bound, " = ", LastSmallerIndex});
+                          
                           if (AllNotGreater)
                           {
                              
@@ -194,8 +196,6 @@ namespace lab8_v30{
                           }
                           else
                           {
-                              
-                              PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"Last element, greater than ", Bound, " = ", LastSmallerIndex});
                               
                               PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"Min = ", min});
                           }

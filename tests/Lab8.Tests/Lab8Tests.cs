@@ -28,7 +28,7 @@ namespace Lab8.Tests
         [Theory]
         [InlineData("6\n4 -2 8 1 9 3\n5\n2\n", "Array A of  6 elements\n4 -2 8 1 9 3 \n\nValue t = 5\n\nLast element, greater than 2 = 6\nMin = 3\n")]
         [InlineData("3\n5 7 9\n3\n6\n", "Array A of  3 elements\n5 7 9 \n\nValue t = 3\n\nNo elements, smaller than 3searching to end\nLast element, greater than 6 = 0\nMin = 7\n")]
-        [InlineData("3\n1 2 3\n2\n5\n", "Array A of  3 elements\n1 2 3 \n\nValue t = 2\n\nAll elements <= than 5\n")]
+        [InlineData("3\n1 2 3\n2\n5\n", "Array A of  3 elements\n1 2 3 \n\nValue t = 2\n\nLast element, greater than 5 = 1\nAll elements <= than 5\n")]
         public void WritesReport(string input, string report)
         {
             string folder = NewFolder();
