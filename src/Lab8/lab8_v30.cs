@@ -76,9 +76,7 @@ namespace lab8_v30{
                           
                           PABCSystem.PABCSystem.Readln(InputFile);
                           
-                          int readLimit = Count;
-                          
-                          for (Index = 1; Index <= readLimit; Index++)
+                          for (Index = 1; Index <= Count; Index++)
                           {
                               
                               PABCSystem.PABCSystem.Read(InputFile, ref a.NullBasedArray[Index - 1]);
@@ -96,9 +94,7 @@ namespace lab8_v30{
                           
                           LastSmallerIndex = 0;
                           
-                          int searchLimit = Count;
-                          
-                          for (Index = 1; Index <= searchLimit; Index++)
+                          for (Index = 1; Index <= Count; Index++)
                           {
                              
                              if (a[Index] < Threshold)
@@ -126,7 +122,7 @@ namespace lab8_v30{
                           
                           AllNotGreater = true;
                           
-                          while (((!AllNotGreater ? 0 : 1) & (Index <= Count ? 1 : 0)) != 0)
+                          while (AllNotGreater && Index <= Count)
                           {
                              
                              if (a[Index] > Bound)
@@ -165,9 +161,7 @@ namespace lab8_v30{
                           
                           PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"Array A of ", PABCSystem.PABCSystem.FormatValue(Count, 2), " elements"});
                           
-                          int writeLimit = Count;
-                          
-                          for (Index = 1; Index <= writeLimit; Index++)
+                          for (Index = 1; Index <= Count; Index++)
                           {
                              
                              PABCSystem.PABCSystem.Write(OutputFile, new object[]{a[Index], ' '});
