@@ -28,7 +28,7 @@ namespace lab8_v30{
       
       public static  bool tExists;
       
-      public static  bool nFlag;
+      public static  bool SearchToEnd;
       
       public static  bool AllNotGreater;
       
@@ -108,14 +108,14 @@ namespace lab8_v30{
                              
                              tExists = false;
                              
-                             nFlag = true;
+                             SearchToEnd = true;
                           }
                           else
                           {
                              
                              tExists = true;
                              
-                             nFlag = false;
+                             SearchToEnd = false;
                           }
                           
                           Index = 1;
@@ -139,7 +139,7 @@ namespace lab8_v30{
                               
                               Index = 1;
                               
-                              while ((tExists && Index <= LastSmallerIndex) || (nFlag && Index <= Count))
+                              while ((tExists && Index <= LastSmallerIndex) || (SearchToEnd && Index <= Count))
                               {
                                  
                                  if (a[Index] > Bound)
@@ -175,7 +175,7 @@ namespace lab8_v30{
                           
                           PABCSystem.PABCSystem.Writeln(OutputFile);
                           
-                          if (nFlag)
+                          if (SearchToEnd)
                           {
                              
                              PABCSystem.PABCSystem.Writeln(OutputFile, new object[]{"No elements, smaller than ", Threshold, "searching to end"});
