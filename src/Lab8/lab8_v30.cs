@@ -209,9 +209,9 @@ namespace lab8_v30{
                  PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
                  PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
                  
-                 PABCSystem_implementation______.PABCSystem_implementation______.z();
+                 PABCSystem_implementation______.PABCSystem_implementation______.InitializeUnit();
                  
-                 PABCExtensions_implementation______.PABCExtensions_implementation______.ab();
+                 PABCExtensions_implementation______.PABCExtensions_implementation______.InitializeUnit();
              }
       }
       

@@ -117,7 +117,7 @@ namespace PABCSystem_implementation______{
   public static class PABCSystem_implementation______
   {
       /// The system unit's initialiser: takes the command line for ParamCount and ParamStr.
-      public static void z()
+      public static void InitializeUnit()
       {
           PABCSystem.PABCSystem.CommandLine = Environment.GetCommandLineArgs();
       }
@@ -128,7 +128,7 @@ namespace PABCExtensions_implementation______{
   public static class PABCExtensions_implementation______
   {
       /// The extensions unit's initialiser: the stand-in has nothing in that unit to set up.
-      public static void ab()
+      public static void InitializeUnit()
       {
       }
   }
